@@ -1,7 +1,6 @@
 using ICSharpCode.SharpZipLib.Zip;
 using Microsoft.Crm.Sdk.Messages;
 using Microsoft.Xrm.Client;
-using Microsoft.Xrm.Client.Messages;
 using Microsoft.Xrm.Client.Services;
 using Microsoft.Xrm.Sdk;
 using Microsoft.Xrm.Sdk.Client;
@@ -20,26 +19,6 @@ namespace PelsaLix
 {
     public partial class MSCRMTool : Form
     {
-        private string orgName;
-        private string serverUrl;
-        private ComboBox comboBox1;
-        private TextBox txtBox_buttonname;
-        private ComboBox cBx_action;
-        private TextBox txtBox_resourcename;
-        private TextBox txtBox_functionname;
-        private CheckBox chkBox_onform;
-        private CheckBox chkBox_ongrid;
-        private TextBox txtBox_url;
-        private ComboBox cbx_groupname;
-        private TextBox txtBox_title;
-        private ComboBox cBx_formgroupname;
-        private TextBox txtBox_formtitle;
-        private CheckBox chkBox_onsubgrid;
-        private TextBox txtBox_subgridtitle;
-        private ComboBox cBx_subgridgroupname;
-        private string UnZipFolderPath;
-        private string img16;
-        private string img32;
 
         public void AppendXml()
         {

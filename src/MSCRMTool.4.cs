@@ -3,8 +3,6 @@ using System.Data;
 using System.Windows.Forms;
 using Microsoft.Crm.Sdk.Messages;
 using Microsoft.Xrm.Client;
-using Microsoft.Xrm.Client.Configuration;
-using Microsoft.Xrm.Client.Messages;
 using Microsoft.Xrm.Client.Services;
 using Microsoft.Xrm.Sdk;
 using Microsoft.Xrm.Sdk.Client;

@@ -11,13 +11,11 @@ using ICSharpCode.SharpZipLib.Zip;
 using Microsoft.Xrm.Sdk.Query;
 using Microsoft.Xrm.Client;
 using Microsoft.Xrm.Client.Services;
-using Microsoft.Xrm.Client.Messages;
 using Microsoft.Xrm.Sdk;
 using Microsoft.Xrm.Sdk.Client;
 using Microsoft.Xrm.Sdk.WebServiceClient;
 using Microsoft.Xrm.Sdk.Metadata;
 using Microsoft.Xrm.Sdk.Messages;
-using Microsoft.Crm.Sdk.Proxy;
 using Microsoft.Crm.Sdk.Messages;
 
 namespace PelsaLix

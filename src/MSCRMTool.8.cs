@@ -1,6 +1,5 @@
 using Microsoft.Crm.Sdk.Messages;
 using Microsoft.Xrm.Client;
-using Microsoft.Xrm.Client.Configuration;
 using Microsoft.Xrm.Client.Services;
 using System;
 using System.IO;

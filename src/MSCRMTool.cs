@@ -17,7 +17,7 @@ using System.Xml;
 
 using Microsoft.Xrm.Sdk;
 
-using ICSharpCode.SharpZipLib.Checksums;
+using ICSharpCode.SharpZipLib.Checksum;
 
 using ICSharpCode.SharpZipLib.Zip;
 
