@@ -86,10 +86,10 @@ namespace PelsaLix
                     }
                 }
 
-                // The scan covers slots 0 to j-1 only. With 10, 20 and 30 stored and j = 3, the
-                // result is 30. With nothing found, slot 0 is still 0 and 0 is returned.
+                // The scan covers every slot filled above. With 10, 20 and 30 stored, the result
+                // is 30. With nothing found, slot 0 is still 0 and 0 is returned.
                 sequencevalue = sequencenumberarray[0];
-                for (int i = 1; i < j; i++)
+                for (int i = 1; i < arraycounter; i++)
                 {
                     if (sequencenumberarray[i] >= sequencevalue)
                     {
@@ -247,10 +247,10 @@ namespace PelsaLix
                     }
                 }
 
-                // The maximum is taken over the first j slots only, as in the SubGrid version. It
+                // The maximum is taken over every slot filled above, as in the SubGrid version. It
                 // returns 0 when no matching action exists.
                 sequencevalue = sequencenumberarray[0];
-                for (int i = 1; i < j; i++)
+                for (int i = 1; i < arraycounter; i++)
                 {
                     if (sequencenumberarray[i] >= sequencevalue)
                     {
@@ -396,10 +396,10 @@ namespace PelsaLix
                     }
                 }
 
-                    // The maximum is taken over the first j slots only. With Sequence values 5 and
-                    // 15 and j = 2, it returns 15.
+                    // The maximum is taken over every slot filled above. With Sequence values 5
+                    // and 15, it returns 15.
                     sequencevalue = sequencenumberarray[0];
-                    for (int i = 1; i < j; i++)
+                    for (int i = 1; i < arraycounter; i++)
                     {
                         if (sequencenumberarray[i] >= sequencevalue)
                         {

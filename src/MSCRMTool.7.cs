@@ -602,6 +602,92 @@ namespace PelsaLix
         }
 
         /// <summary>
+        /// Finds the Ids of the custom Groups added for the location and entity.
+        /// </summary>
+        /// <param name="xmldocmnt">XmlDocument</param>
+        /// <param name="location">String</param>
+        /// <param name="entityname">String</param>
+        /// <returns>String[]</returns>
+        private string[] FindCustomGroup(XmlDocument xmldocmnt, string location, string entityname)
+        {
+            // Sized by every Group in the file, so unused slots stay null.
+            string[] grpnames = new string[xmldocmnt.GetElementsByTagName("Group").Count];
+
+            int i = 0;
+
+            XmlNodeList xnodelst = xmldocmnt.GetElementsByTagName("CustomAction");
+            // Reading every CustomAction node.
+            foreach (XmlNode xnode in xnodelst)
+            {
+                XmlAttributeCollection attr = xnode.Attributes;
+                foreach (XmlAttribute a in attr)
+                {
+                    // A custom group is added by a CustomAction at MainTab.Groups._children, as
+                    // CommandUIDefinition, then Group.
+                    if (a.Name == "Location" && a.Value == "Mscrm." + location + "." + entityname + ".MainTab.Groups._children")
+                    {
+                        foreach (XmlNode xnode2 in xnode.ChildNodes)
+                        {
+                            foreach (XmlNode xnode3 in xnode2.ChildNodes)
+                            {
+                                if (xnode3.Name == "Group")
+                                {
+                                    grpnames[i] = xnode3.Attributes["Id"].Value;
+                                    i++;
+                                }
+                            }
+                        }
+                    }
+                }
+            }
+            return grpnames;
+        }
+
+        /// <summary>
+        /// Finds the Ids of the custom Buttons added to a group of the location and entity.
+        /// </summary>
+        /// <param name="xmldocmnt">XmlDocument</param>
+        /// <param name="location">String</param>
+        /// <param name="entityname">String</param>
+        /// <param name="tab">String</param>
+        /// <param name="group">String</param>
+        /// <returns>String[]</returns>
+        private string[] FindCustomButton(XmlDocument xmldocmnt, string location, string entityname, string tab, string group)
+        {
+            // Sized by every Button in the file, so unused slots stay null.
+            string[] btnnames = new string[xmldocmnt.GetElementsByTagName("Button").Count];
+
+            int i = 0;
+
+            XmlNodeList xnodelst = xmldocmnt.GetElementsByTagName("CustomAction");
+            // Reading every CustomAction node.
+            foreach (XmlNode xnode in xnodelst)
+            {
+                XmlAttributeCollection attr = xnode.Attributes;
+                foreach (XmlAttribute a in attr)
+                {
+                    // A button is added to a group by a CustomAction at
+                    // <tab>.<group>.Controls._children, as CommandUIDefinition, then Button.
+                    if (a.Name == "Location" && a.Value == "Mscrm." + location + "." + entityname + "." + tab + "." + group + ".Controls._children")
+                    {
+                        foreach (XmlNode xnode2 in xnode.ChildNodes)
+                        {
+                            foreach (XmlNode xnode3 in xnode2.ChildNodes)
+                            {
+                                if (xnode3.Name == "Button")
+                                {
+                                    btnnames[i] = xnode3.Attributes["Id"].Value;
+                                    i++;
+                                }
+                            }
+                        }
+                    }
+                }
+            }
+            return btnnames;
+        }
+
+        /// <summary>
         /// Fills the names in Tab for hide.
         /// </summary>
         /// <param name="xmldocmnt">XMLdocument</param>
@@ -859,6 +945,76 @@ namespace PelsaLix
                             }
                         }
                         cBx_formsgroupname.SelectedItem = null;
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.ToString());
+            }
+        }
+
+        /// <summary>
+        /// Triggers when the tab selection is changed for SubGrid.
+        /// </summary>
+        /// <param name="sender">Object</param>
+        /// <param name="e">Event</param>
+        private void cBx_subgridtabname_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            try
+            {
+                XmlDocument xmldocmnt = new XmlDocument();
+
+                String tab_subgridselection = "";
+
+                String entityname = ((System.Data.DataRowView)(comboBox1.SelectedItem)).Row.ItemArray[0].ToString();
+
+                cBx_subgridgroupsname.Items.Clear();
+                cBx_subgridgroupsname.Text = "";
+
+                if (cBx_subgridtabname.SelectedItem != null)
+                {
+                    tab_subgridselection = cBx_subgridtabname.SelectedItem.ToString();
+
+                    xmldocmnt.Load(RibbonBackup + "\\" + entityname + "Ribbon.xml");
+
+                    XmlNodeList xnodelst = xmldocmnt.GetElementsByTagName("Group");
+
+                    foreach (XmlNode xnode in xnodelst)
+                    {
+                        XmlAttributeCollection attr = xnode.Attributes;
+                        foreach (XmlAttribute a in attr)
+                        {
+                            //checking the node with name "Id"
+                            if (a.Name == "Id" && a.Value.Contains("SubGrid") && a.Value.Contains(tab_subgridselection))
+                            {
+                                String subgridgroup = a.Value;
+
+                                string[] subgrdgrp = subgridgroup.Split('.');
+
+                                int lastindex = subgrdgrp.Length;
+
+                                cBx_subgridgroupsname.Items.Add((object)subgrdgrp[lastindex - 1]);
+                            }
+                        }
+                    }
+                }
+                // As for the grid, custom groups are added to the list only under "MainTab".
+                if (tab_subgridselection == "MainTab")
+                {
+                    xmldocmnt.Load(UnZipFolderPath + "\\customizations.xml");
+                    string[] tabnodearray = FindCustomGroup(xmldocmnt, "SubGrid", entityname);
+                    xmldocmnt.Load(RibbonBackup + "\\" + entityname + "Ribbon.xml");
+                    if (tabnodearray != null)
+                    {
+                        for (int i = 0; i < tabnodearray.Length; i++)
+                        {
+                            if (tabnodearray[i] != null)
+                            {
+                                cBx_subgridgroupsname.Items.Add((object)tabnodearray[i]);
+                            }
+                        }
+                        cBx_subgridgroupsname.SelectedItem = null;
                     }
                 }
             }
