@@ -139,7 +139,9 @@ namespace PelsaLix.Tests
                 else if (dialogs.ContainsKey(form.GetType().Name))
                 {
                     answered.Add(form);
-                    dialogs[form.GetType().Name](form);
+                    // Run outside the tick, so that message boxes the dialog shows are answered.
+                    Form dialog = form;
+                    form.BeginInvoke((MethodInvoker)(() => dialogs[dialog.GetType().Name](dialog)));
                 }
             }
         }
