@@ -20,9 +20,9 @@ namespace PelsaLix
         {
             // Returns true if any enabled placement already has its button. Each match also
             // appends a placement code to _ButtonPresentOn: "2" for form, "1" for grid, "3" for
-            // subgrid. Codes are only appended, never cleared here, so the string can hold several
-            // codes, or repeats if the same Id occurs more than once.
+            // subgrid. The string is cleared first, so it holds only this check's codes.
             bool isButtonPrensent = false;
+            _ButtonPresentOn = "";
             XmlNodeList node = xmlDoc.GetElementsByTagName("Button");
             // Every Button element in the whole document is scanned, whatever entity or location
             // it sits under. A match depends only on the Id attribute.

@@ -494,15 +494,25 @@ namespace PelsaLix
             cBx_gridtabname.Text = "";
             cBx_formtabname.Text = "";
             cBx_subgridtabname.Text = "";
+
+            // Emptied so that the next paint fills the tab lists afresh.
+            cBx_gridtabname.Items.Clear(); cBx_formtabname.Items.Clear(); cBx_subgridtabname.Items.Clear();
+            pnl_hidebutton.Invalidate();
         }
         /// <summary>
-        /// This handler runs on every repaint of the panel; each run exports the ribbon again and
-        /// refills the tab lists.
+        /// This handler runs on every repaint of the panel; while the tab lists are empty (after
+        /// ResetHidePanel), it exports the ribbon again and fills them.
         /// </summary>
         private void pnl_hidebutton_Paint(object sender, PaintEventArgs e)
         {
             try
             {
+                // A repaint while a choice is being made (a message box closing over the panel)
+                // must not refill the lists and drop the chosen tab.
+                if (cBx_gridtabname.Items.Count > 0)
+                {
+                    return;
+                }
                 if (comboBox1.SelectedItem != null)
                 {
                     String EntityName = ((DataRowView)comboBox1.SelectedItem).Row.ItemArray[0].ToString();
@@ -966,7 +976,7 @@ namespace PelsaLix
             else
             {
                 // With no buttons in the file, the panel is closed and the user is told.
-                pnl_show.Hide();
+                pnl_editbutton.Hide();
                 MessageBox.Show("Button not available.");
             }
         }
