@@ -496,7 +496,9 @@ namespace PelsaLix
             cBx_subgridtabname.Text = "";
 
             // Emptied so that the next paint fills the tab lists afresh.
-            cBx_gridtabname.Items.Clear(); cBx_formtabname.Items.Clear(); cBx_subgridtabname.Items.Clear();
+            cBx_gridtabname.Items.Clear();
+            cBx_formtabname.Items.Clear();
+            cBx_subgridtabname.Items.Clear();
             pnl_hidebutton.Invalidate();
         }
         /// <summary>
