@@ -156,113 +156,29 @@ namespace PelsaLix
         /// </summary>
         private void cBx_gridgroupname_SelectedIndexChanged(object sender, EventArgs e)
         {
-            try
-            {
-                cBx_gridbuttonname.Items.Clear();
-
-                if (cBx_gridtabname.SelectedItem != null && cBx_gridgroupname.SelectedItem != null)
-                {
-                    String TabIdName = cBx_gridtabname.SelectedItem.ToString();
-                    String GroupIdName = cBx_gridgroupname.SelectedItem.ToString();
-                    String EntityName = ((DataRowView)comboBox1.SelectedItem).Row.ItemArray[0].ToString();
-                    XmlDocument xmldocmnt = new XmlDocument();
-                    xmldocmnt.Load(RibbonBackup + '\\' + EntityName + "Ribbon.xml");
-
-                    XmlNodeList elemList = xmldocmnt.GetElementsByTagName("Button");
-
-                    foreach (XmlNode node in elemList)
-                    {
-                        XmlAttributeCollection nodeAttribtCollect = node.Attributes;
-
-                        foreach (XmlAttribute xmlAttribt in nodeAttribtCollect)
-                        {
-                            if (xmlAttribt.Name == "Id" && xmlAttribt.Value.Contains("HomepageGrid"))
-                            {
-                                XmlAttributeCollection nodeAttribtCollct = node.ParentNode.Attributes;
-                                foreach (XmlAttribute xmlAttribtt in nodeAttribtCollct)
-                                {
-                                    if (xmlAttribtt.Name == "Id" && xmlAttribtt.Value.Contains(TabIdName))
-                                    {
-                                        String FullGPLocName = xmlAttribtt.Value;
-                                        String[] spltGPLocName = FullGPLocName.Split('.');
-                                        int lenspltGPLocName = spltGPLocName.Length;
-                                        FullGPLocName = spltGPLocName[lenspltGPLocName - 2];
-
-                                        if (GroupIdName == FullGPLocName)
-                                        {
-                                            String FullNodeName = xmlAttribt.Value;
-                                            String []spltNodeName= FullNodeName.Split('.');
-                                            int lenspltNodeName = spltNodeName.Length;
-                                            cBx_gridbuttonname.Items.Add(spltNodeName[lenspltNodeName-1]);
-                                        }
-                                    }
-                                }
-                            }
-                        }
-                    }
-                    xmldocmnt.Load(UnZipFolderPath + "\\customizations.xml");
-                    XmlNodeList GroupElemList = xmldocmnt.GetElementsByTagName("Group");
-                    foreach (XmlNode Groupnode in GroupElemList)
-                    {
-                        XmlAttributeCollection GroupnodeAttribtCollect = Groupnode.Attributes;
-
-                        foreach (XmlAttribute GroupxmlAttribt in GroupnodeAttribtCollect)
-                        {
-                            if (GroupxmlAttribt.Name == "Id" && GroupxmlAttribt.Value == GroupIdName)
-                            {
-                                XmlNodeList GroupSectionList = Groupnode.ChildNodes;
-                                foreach (XmlNode GroupSectionnode in GroupSectionList)
-                                {
-                                    XmlNodeList ButtonNodeList = GroupSectionnode.ChildNodes;
-                                    foreach (XmlNode ButtonListnode in ButtonNodeList)
-                                    {
-                                        XmlAttributeCollection ButtonnodeAttribtCollect = ButtonListnode.Attributes;
-
-                                        foreach (XmlAttribute ButtonxmlAttribt in ButtonnodeAttribtCollect)
-                                        {
-                                            if (ButtonxmlAttribt.Name == "Id" && ButtonxmlAttribt.Value != "")
-                                            {
-                                                cBx_gridbuttonname.Items.Add(ButtonxmlAttribt.Value);
-                                            }
-                                        }
-                                    }
-                                }
-                            }
-                        }
-                    }
-                    String[] HomepageGridCustomButtons = FindCustomButton(xmldocmnt, "HomepageGrid", EntityName, TabIdName, GroupIdName);
-                    xmldocmnt.Load(RibbonBackup + '\\' + EntityName + "Ribbon.xml");
-                    if (HomepageGridCustomButtons != null)
-                    {
-                        for (int count = 0; count < HomepageGridCustomButtons.Length; count++)
-                        {
-                            if (HomepageGridCustomButtons[count] != null)
-                            {
-                                cBx_gridbuttonname.Items.Add(HomepageGridCustomButtons[count]);
-                            }
-                        }
-                        cBx_gridbuttonname.SelectedItem = null;
-                    }
-                }
-            }
-            catch (Exception ex)
-            {
-                MessageBox.Show(ex.ToString());
-            }
+            FillHideButtonList("HomepageGrid", cBx_gridtabname, cBx_gridgroupname, cBx_gridbuttonname);
         }
         /// <summary>
         /// Fills the form button list from the ribbon and the custom buttons of the selected group.
         /// </summary>
         private void cBx_formsgroupname_SelectedIndexChanged(object sender, EventArgs e)
         {
+            FillHideButtonList("Form", cBx_formtabname, cBx_formsgroupname, cBx_formbuttonname);
+        }
+        /// <summary>
+        /// Fills buttonList, as cBx_subgridgroupsname_SelectedIndexChanged fills the sub-grid list,
+        /// with the buttons of the location whose tab and group are chosen in tabList and groupList.
+        /// </summary>
+        private void FillHideButtonList(string location, ComboBox tabList, ComboBox groupList, ComboBox buttonList)
+        {
             try
             {
-                cBx_formbuttonname.Items.Clear();
+                buttonList.Items.Clear();
 
-                if (cBx_formtabname.SelectedItem != null && cBx_formsgroupname.SelectedItem != null)
+                if (tabList.SelectedItem != null && groupList.SelectedItem != null)
                 {
-                    String TabIdName = cBx_formtabname.SelectedItem.ToString();
-                    String GroupIdName = cBx_formsgroupname.SelectedItem.ToString();
+                    String TabIdName = tabList.SelectedItem.ToString();
+                    String GroupIdName = groupList.SelectedItem.ToString();
                     String EntityName = ((DataRowView)comboBox1.SelectedItem).Row.ItemArray[0].ToString();
                     XmlDocument xmldocmnt = new XmlDocument();
                     xmldocmnt.Load(RibbonBackup + '\\' + EntityName + "Ribbon.xml");
@@ -275,7 +191,7 @@ namespace PelsaLix
 
                         foreach (XmlAttribute xmlAttribt in nodeAttribtCollect)
                         {
-                            if (xmlAttribt.Name == "Id" && xmlAttribt.Value.Contains("Form"))
+                            if (xmlAttribt.Name == "Id" && xmlAttribt.Value.Contains(location))
                             {
                                 XmlAttributeCollection nodeAttribtCollct = node.ParentNode.Attributes;
                                 foreach (XmlAttribute xmlAttribtt in nodeAttribtCollct)
@@ -292,7 +208,7 @@ namespace PelsaLix
                                             String FullNodeName = xmlAttribt.Value;
                                             String []spltNodeName= FullNodeName.Split('.');
                                             int lenspltNodeName = spltNodeName.Length;
-                                            cBx_formbuttonname.Items.Add(spltNodeName[lenspltNodeName-1]);
+                                            buttonList.Items.Add(spltNodeName[lenspltNodeName-1]);
                                         }
                                     }
                                 }
@@ -321,7 +237,7 @@ namespace PelsaLix
                                         {
                                             if (ButtonxmlAttribt.Name == "Id" && ButtonxmlAttribt.Value != "")
                                             {
-                                                cBx_formbuttonname.Items.Add(ButtonxmlAttribt.Value);
+                                                buttonList.Items.Add(ButtonxmlAttribt.Value);
                                             }
                                         }
                                     }
@@ -329,18 +245,17 @@ namespace PelsaLix
                             }
                         }
                     }
-                    String[] FormCustomButtons = FindCustomButton(xmldocmnt, "Form", EntityName, TabIdName, GroupIdName);
-                    xmldocmnt.Load(RibbonBackup + '\\' + EntityName + "Ribbon.xml");
-                    if (FormCustomButtons != null)
+                    String[] CustomButtons = FindCustomButton(xmldocmnt, location, EntityName, TabIdName, GroupIdName);
+                    if (CustomButtons != null)
                     {
-                        for (int count = 0; count < FormCustomButtons.Length; count++)
+                        for (int count = 0; count < CustomButtons.Length; count++)
                         {
-                            if (FormCustomButtons[count] != null)
+                            if (CustomButtons[count] != null)
                             {
-                                cBx_formbuttonname.Items.Add(FormCustomButtons[count]);
+                                buttonList.Items.Add(CustomButtons[count]);
                             }
                         }
-                        cBx_formbuttonname.SelectedItem = null;
+                        buttonList.SelectedItem = null;
                     }
                 }
             }
@@ -349,8 +264,6 @@ namespace PelsaLix
                 MessageBox.Show(ex.ToString());
             }
         }
-        #endregion
-        #region HideButton
         /// <summary>
         /// Group-level hiding shows only the group combos and hides the button combos, so a whole
         /// group is picked.
