@@ -71,17 +71,17 @@ namespace PelsaLix
                     string newTitle = this.txtBox_title.Text;
                     if (newTitle == string.Empty)
                     {
-                        // The message box only informs the user. The method keeps running and
-                        // later builds the group with an empty title.
+                        // Nothing is written for a new group without a title.
                         MessageBox.Show("Please Give Title to New Custom Group");
+                        return;
                     }
                 }
             }
             else
             {
-                // Showing this message does not stop the method. gridGroup stays empty, so later
-                // the grid branch falls to the "not New" search and matches no group.
+                // A ticked location without a group stops the method before anything is written.
                 MessageBox.Show("Please Select Group");
+                return;
             }
             if (!this.chkBox_onsubgrid.Checked)
             {
@@ -101,12 +101,14 @@ namespace PelsaLix
                     if (newTitle == string.Empty)
                     {
                         MessageBox.Show("Please Give Title to New Custom Group");
+                        return;
                     }
                 }
             }
             else
             {
                 MessageBox.Show("Please Select Group");
+                return;
             }
             if (!this.chkBox_onform.Checked)
             {
@@ -129,6 +131,7 @@ namespace PelsaLix
                         if (newTitle == string.Empty)
                         {
                             MessageBox.Show("Please Give Title to New Custom Group");
+                            return;
                         }
                     }
                 }
@@ -136,6 +139,7 @@ namespace PelsaLix
             else
             {
                 MessageBox.Show("Please Select Group");
+                return;
             }
             // The unpacked solution folder must contain customizations.xml at its root. The file
             // is read from there and overwritten in place at the end.
@@ -275,21 +279,21 @@ namespace PelsaLix
                             scalingAction = document.CreateElement("CustomAction");
                             // entityLabel is the combo's display text, and it goes into the Ids
                             // unchanged. Spaces in the label carry into the Id.
-                            this.AddAttribute(scalingAction, "Id", "My" + entityLabel + "MaxSize.CustomAction" + buttonId);
+                            this.AddAttribute(scalingAction, "Id", "My" + entityLabel + "FormMaxSize.CustomAction" + buttonId);
                             // The scaling entry sits at Sequence 1000 under MainTab.Scaling, which
                             // places it after existing scaling entries.
                             this.AddAttribute(scalingAction, "Location", "Mscrm.Form." + entityName + ".MainTab.Scaling._children");
                             this.AddAttribute(scalingAction, "Sequence", "1000");
                             scalingUi = document.CreateElement("CommandUIDefinition");
                             XmlNode maxSize = document.CreateElement("MaxSize");
-                            this.AddAttribute(maxSize, "Id", "My" + entityLabel + "MaxSize.CustomAction" + buttonId);
+                            this.AddAttribute(maxSize, "Id", "My" + entityLabel + "FormMaxSize.CustomAction" + buttonId);
                             // GroupId must equal the Id given to the new Group below. That match
                             // is what ties the LargeLarge size to this group.
                             this.AddAttribute(maxSize, "GroupId", "My" + entityLabel + "FormCustomGroup" + buttonId);
                             this.AddAttribute(maxSize, "Sequence", "51");
                             this.AddAttribute(maxSize, "Size", "LargeLarge");
                             customAction = document.CreateElement("CustomAction");
-                            this.AddAttribute(customAction, "Id", "My" + entityLabel + "CustomAction" + buttonId);
+                            this.AddAttribute(customAction, "Id", "My" + entityLabel + "FormCustomAction" + buttonId);
                             this.AddAttribute(customAction, "Location", "Mscrm.Form." + entityName + ".MainTab.Groups._children");
                             commandUi = document.CreateElement("CommandUIDefinition");
                             XmlNode newGroup = document.CreateElement("Group");
@@ -416,21 +420,21 @@ namespace PelsaLix
                         sequence = 10;
                         scalingAction = document.CreateElement("CustomAction");
                         // The scaling action Id follows the same pattern as in the form and grid
-                        // branches. Ticking more than one "New" location for one button name
-                        // repeats this Id.
-                        this.AddAttribute(scalingAction, "Id", "My" + entityLabel + "MaxSize.CustomAction" + buttonId);
+                        // branches, each with its location's name, so ticking more than one "New"
+                        // location for one button name gives distinct Ids.
+                        this.AddAttribute(scalingAction, "Id", "My" + entityLabel + "SubGridMaxSize.CustomAction" + buttonId);
                         this.AddAttribute(scalingAction, "Location", "Mscrm.SubGrid." + entityName + ".MainTab.Scaling._children");
                         this.AddAttribute(scalingAction, "Sequence", "1000");
                         scalingUi = document.CreateElement("CommandUIDefinition");
                         XmlNode maxSize = document.CreateElement("MaxSize");
-                        this.AddAttribute(maxSize, "Id", "My" + entityLabel + "MaxSize.CustomAction" + buttonId);
+                        this.AddAttribute(maxSize, "Id", "My" + entityLabel + "SubGridMaxSize.CustomAction" + buttonId);
                         // The GroupId matches the Group Id set below, "My" + label +
                         // "SubGridCustomGroup" + buttonId.
                         this.AddAttribute(maxSize, "GroupId", "My" + entityLabel + "SubGridCustomGroup" + buttonId);
                         this.AddAttribute(maxSize, "Sequence", "51");
                         this.AddAttribute(maxSize, "Size", "LargeLarge");
                         customAction = document.CreateElement("CustomAction");
-                        this.AddAttribute(customAction, "Id", "My" + entityLabel + "CustomAction" + buttonId);
+                        this.AddAttribute(customAction, "Id", "My" + entityLabel + "SubGridCustomAction" + buttonId);
                         this.AddAttribute(customAction, "Location", "Mscrm.SubGrid." + entityName + ".MainTab.Groups._children");
                         // Unlike the form branch, the grid and sub-grid group actions carry
                         // Sequence 10.
@@ -548,19 +552,19 @@ namespace PelsaLix
                         string entityLabel = this.comboBox1.Text;
                         sequence = 10;
                         scalingAction = document.CreateElement("CustomAction");
-                        this.AddAttribute(scalingAction, "Id", "My" + entityLabel + "MaxSize.CustomAction" + buttonId);
+                        this.AddAttribute(scalingAction, "Id", "My" + entityLabel + "GridMaxSize.CustomAction" + buttonId);
                         this.AddAttribute(scalingAction, "Location", "Mscrm.HomepageGrid." + entityName + ".MainTab.Scaling._children");
                         this.AddAttribute(scalingAction, "Sequence", "1000");
                         scalingUi = document.CreateElement("CommandUIDefinition");
                         XmlNode maxSize = document.CreateElement("MaxSize");
-                        this.AddAttribute(maxSize, "Id", "My" + entityLabel + "MaxSize.CustomAction" + buttonId);
+                        this.AddAttribute(maxSize, "Id", "My" + entityLabel + "GridMaxSize.CustomAction" + buttonId);
                         // This must equal the new Group Id, "My" + label + "GridCustomGroup" +
                         // buttonId.
                         this.AddAttribute(maxSize, "GroupId", "My" + entityLabel + "GridCustomGroup" + buttonId);
                         this.AddAttribute(maxSize, "Sequence", "51");
                         this.AddAttribute(maxSize, "Size", "LargeLarge");
                         customAction = document.CreateElement("CustomAction");
-                        this.AddAttribute(customAction, "Id", "My" + entityLabel + "CustomAction" + buttonId);
+                        this.AddAttribute(customAction, "Id", "My" + entityLabel + "GridCustomAction" + buttonId);
                         this.AddAttribute(customAction, "Location", "Mscrm.HomepageGrid." + entityName + ".MainTab.Groups._children");
                         this.AddAttribute(customAction, "Sequence", sequence.ToString());
                         commandUi = document.CreateElement("CommandUIDefinition");

@@ -76,8 +76,13 @@ namespace PelsaLix
                                     }
                                     // The slot index moves on for every child, even one with no
                                     // Sequence attribute. That slot then keeps 0, which cannot
-                                    // raise the maximum of non-negative values.
+                                    // raise the maximum of non-negative values. The array doubles
+                                    // when full, so any number of children fits.
                                     arraycounter++;
+                                    if (arraycounter == sequencenumberarray.Length)
+                                    {
+                                        Array.Resize(ref sequencenumberarray, arraycounter * 2);
+                                    }
                                 }
                             }
 
@@ -150,6 +155,10 @@ namespace PelsaLix
                                                             }
                                                         }
                                                         arraycounter++;
+                                                        if (arraycounter == sequencenumberarray.Length)
+                                                        {
+                                                            Array.Resize(ref sequencenumberarray, arraycounter * 2);
+                                                        }
                                                     }
                                                 }
                                             }
@@ -239,6 +248,10 @@ namespace PelsaLix
                                         }
                                     }
                                     arraycounter++;
+                                    if (arraycounter == sequencenumberarray.Length)
+                                    {
+                                        Array.Resize(ref sequencenumberarray, arraycounter * 2);
+                                    }
                                 }
                             }
 
@@ -304,6 +317,10 @@ namespace PelsaLix
                                                             }
                                                         }
                                                         arraycounter++;
+                                                        if (arraycounter == sequencenumberarray.Length)
+                                                        {
+                                                            Array.Resize(ref sequencenumberarray, arraycounter * 2);
+                                                        }
                                                     }
                                                 }
                                             }
@@ -388,6 +405,10 @@ namespace PelsaLix
                                         }
                                     }
                                     arraycounter++;
+                                    if (arraycounter == sequencenumberarray.Length)
+                                    {
+                                        Array.Resize(ref sequencenumberarray, arraycounter * 2);
+                                    }
                                 }
                             }
 
@@ -457,6 +478,10 @@ namespace PelsaLix
                                                             }
                                                         }
                                                         arraycounter++;
+                                                        if (arraycounter == sequencenumberarray.Length)
+                                                        {
+                                                            Array.Resize(ref sequencenumberarray, arraycounter * 2);
+                                                        }
                                                     }
                                                 }
                                             }

@@ -363,8 +363,8 @@ namespace PelsaLix
         private void SiteMapLoad(XmlDocument xmlDoc)
         {
             // These counters are child indexes into the tree, used to find the parent node for
-            // each insert. AreaCount and GroupCount must advance once per Area and Group element,
-            // in document order, to match the nodes added.
+            // each insert. AreaCount and GroupCount follow the Area and Group nodes added, so an
+            // element without an Id does not shift them.
             int SiteMapCount = 0;
             int AreaCount = 0;
             int GroupCount = 0;
@@ -384,8 +384,8 @@ namespace PelsaLix
                     XmlAttributeCollection attrarea = _area.Attributes;
                     foreach (XmlAttribute attrur in attrarea)
                     {
-                        // Areas with a missing or empty Id add no node, but AreaCount still
-                        // advances below.
+                        // Areas with a missing or empty Id add no node, and AreaCount below stays
+                        // the index of the next Area node.
                         if (attrur.Name == "Id" && attrur.Value != "")
                         {
                             trview_sitemap.SelectedNode = trview_sitemap.Nodes[SiteMapCount];
@@ -435,13 +435,13 @@ namespace PelsaLix
                                     // Counters are reset per parent, so the indexes restart at 0
                                     // for each new area or group.
                                     SubAreaCount = 0;
-                                    GroupCount = GroupCount + 1;
+                                    GroupCount = trview_sitemap.Nodes[SiteMapCount].Nodes[AreaCount].Nodes.Count;
                                 }
                             }
                         }
                     }
                     GroupCount = 0;
-                    AreaCount = AreaCount + 1;
+                    AreaCount = trview_sitemap.Nodes[SiteMapCount].Nodes.Count;
                 }
             }
 

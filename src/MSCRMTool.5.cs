@@ -381,10 +381,10 @@ namespace PelsaLix
                         {
                             if (iswrite != false)
                             {
-                                // bool.ToString writes "True" or "False". Convert.ToBoolean reads
-                                // either case back, but any other stored text such as "1" throws,
-                                // and the catch below reports it.
-                                xmlAttr.Value = chkBx_showgroups.Checked.ToString();
+                                // The schema's booleans are "true" and "false". Convert.ToBoolean
+                                // reads either case back, but any other stored text such as "1"
+                                // throws, and the catch below reports it.
+                                xmlAttr.Value = chkBx_showgroups.Checked.ToString().ToLower();
                             }
                             else
                             {
@@ -874,8 +874,7 @@ namespace PelsaLix
 
         /// <summary>
         /// Exports the working copy to a file the user picks. Menus are disabled while loading and
-        /// saving. If Load or Save throws, nothing re-enables them here and the exception reaches
-        /// the caller.
+        /// saving; if Load or Save throws, the error is shown and the menus are enabled again.
         /// </summary>
         private void saveToolStripMenuItem_Click(object sender, EventArgs e)
         {
@@ -888,10 +887,19 @@ namespace PelsaLix
                 EnableMenuControls(false);
                 XmlDocument docs = new XmlDocument();
                 docs.XmlResolver = null;
-                // Loading and saving again, rather than copying the file, means only well-formed
-                // XML reaches the chosen file.
-                docs.Load(SitemapUnzip + "\\customizations.xml"); //Location of sitmap
-                docs.Save(dialog.FileName);
+                try
+                {
+                    // Loading and saving again, rather than copying the file, means only
+                    // well-formed XML reaches the chosen file.
+                    docs.Load(SitemapUnzip + "\\customizations.xml"); //Location of sitmap
+                    docs.Save(dialog.FileName);
+                }
+                catch (Exception ex)
+                {
+                    EnableMenuControls(true);
+                    MessageBox.Show(ex.ToString());
+                    return;
+                }
                 EnableMenuControls(true);
                 MessageBox.Show(this, "SiteMap saved!", "Information", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }

@@ -48,11 +48,6 @@ namespace PelsaLix
                 int index = label.IndexOf(" ");
                 string NodeType = label.Substring(0,index);
                 label = label.Substring(index+1);
-                // The tree node goes before the XML is searched, so the tree changes even when no
-                // matching XML element is found and nothing is saved.
-                trview_sitemap.SelectedNode.Remove();
-                trview_sitemap.SelectedNode = parentNode;
-
                 string path = SitemapUnzip + "\\";
                 XmlDocument doc = new XmlDocument();
                 doc.Load(path + "customizations.xml");
@@ -89,8 +84,11 @@ namespace PelsaLix
                                         {
                                             // Only the first match is removed, and the file is
                                             // saved at once so the working copy stays in step with
-                                            // the tree.
+                                            // the tree. The tree node goes only when its element is
+                                            // found.
                                             n.ParentNode.RemoveChild(n);
+                                            currentNode.Remove();
+                                            trview_sitemap.SelectedNode = parentNode;
                                             doc.Save(path + "customizations.xml");
                                             return;
                                         }
@@ -114,6 +112,7 @@ namespace PelsaLix
                             if (attr.Name == "Id" && attr.Value == label)
                             {
                                 n.ParentNode.RemoveChild(n);
+                                currentNode.Remove();
                                 doc.Save(path + "customizations.xml");
                                 // The removed area's tree parent may not be a useful selection, so
                                 // the root is selected instead.
@@ -467,7 +466,7 @@ namespace PelsaLix
                     try
                     {
                         // The ribbon menus are enabled only when unzipping succeeds; on failure
-                        // they stay disabled and only a message is shown.
+                        // they stay disabled and the entity can be chosen and imported again.
                         bool flag1 =  CRMHelper.UnZipFile(path1 + file + ".zip", path2);
                         if (flag1 == true)
                         {
@@ -489,6 +488,9 @@ namespace PelsaLix
                     catch (Exception ex)
                     {
                         System.Windows.Forms.MessageBox.Show("File cannot be Unzipped");
+                        pnl_exportimport.Hide();
+                        comboBox1.Enabled = true;
+                        importFromCRMToolStripMenuItem1.Enabled = true;
                     }
                    
                 }
@@ -520,16 +522,23 @@ namespace PelsaLix
             ms = new System.IO.MemoryStream();
             ms.Write(data, 0, data.Length);
             // The stream is left at its end after the write; ZipPackage.Open works on it as a
-            // whole, and the stream is never disposed here.
+            // whole. The package and the stream are closed once the part has been read.
             szp = (System.IO.Packaging.ZipPackage)System.IO.Packaging.ZipPackage.Open(ms, System.IO.FileMode.Open);
             System.IO.Packaging.ZipPackagePart part = (System.IO.Packaging.ZipPackagePart)szp.GetPart(new Uri("/RibbonXml.xml", UriKind.Relative));
+            using (ms)
+            using (szp)
             using (System.IO.Stream stream = part.GetStream())
             {
                 long length = stream.Length;
                 byte[] bytes = new byte[length];
-                // Reads the whole part in one call, which assumes the part is smaller than
-                // int.MaxValue bytes.
-                stream.Read(bytes, 0, (int)length);
+                // One read may return fewer bytes than asked, so reading goes on until the whole
+                // part is in. This assumes the part is smaller than int.MaxValue bytes.
+                int read = 0;
+                int count;
+                while (read < length && (count = stream.Read(bytes, read, (int)length - read)) > 0)
+                {
+                    read += count;
+                }
                 return bytes;
             }
         }

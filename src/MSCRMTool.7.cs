@@ -444,12 +444,12 @@ namespace PelsaLix
             AddAttribute(hideCustomaction, "Location", hideactionid);
 
             // The hide action id is the location id plus ".HideAction", so a location id "X" gives
-            // "X.HideAction". Hiding the same location twice appends two entries with the same
-            // ids.
+            // "X.HideAction". A location already hidden gets no second entry with the same ids.
             AddAttribute(hideCustomaction, "HideActionId", hideactionid + ".HideAction");
 
             // Adding the node after the last node in CustomActions, so the cutsomization should reflect.
-            customaction.InsertAfter(hideCustomaction, customaction.LastChild);
+            if (xmldocmnt.SelectSingleNode("//HideCustomAction[@HideActionId='" + hideactionid + ".HideAction']") == null)
+                customaction.InsertAfter(hideCustomaction, customaction.LastChild);
 
             // The file is written once for every hide action, so each location checked in one save
             // causes its own load and save of customizations.xml.

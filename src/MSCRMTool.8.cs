@@ -560,8 +560,9 @@ namespace PelsaLix
                 string directoryFiles = UnZipFolderPath + "\\";
                 String rstrpath = UnZipFolderPath;
                 // The working folder is emptied first so no file from the replaced package
-                // survives; only top-level files are deleted, not subfolders.
-                string[] files = Directory.GetFiles(rstrpath);
+                // survives; only top-level files are deleted, not subfolders. Without Restore.zip
+                // nothing is deleted, and the unzip below reports the missing file.
+                string[] files = File.Exists(iterateFilesFrom + "Restore.zip") ? Directory.GetFiles(rstrpath) : new string[0];
                 foreach (string file in files)
                 {
                     if (File.Exists(file))
@@ -597,7 +598,7 @@ namespace PelsaLix
                 String ZipFile = "custom_" + ((DataRowView)comboBox1.SelectedItem).Row.ItemArray[0].ToString();
                 string directoryFiles = UnZipFolderPath + "\\";
                 String rstrpath = UnZipFolderPath;
-                string[] files = Directory.GetFiles(rstrpath);
+                string[] files = File.Exists(iterateFilesFrom + ZipFile + ".zip") ? Directory.GetFiles(rstrpath) : new string[0];
                 foreach (string file in files)
                 {
                     if (File.Exists(file))
@@ -778,6 +779,11 @@ namespace PelsaLix
         /// </summary>
         private void saveChangesToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            if (trview_sitemap.SelectedNode == null)
+            {
+                MessageBox.Show("Please select node");
+                return;
+            }
             String SelectedNode = trview_sitemap.SelectedNode.FullPath;
             // This relies on the tree's path separator being a backslash; a different separator
             // would match no branch.

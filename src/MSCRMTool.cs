@@ -605,7 +605,7 @@ namespace PelsaLix
         }
 
         /// <summary>
-        /// pnl_editbutton is not hidden here, unlike in the ribbon handler.
+        /// Hides the ribbon panels, as the ribbon handler does, before the sitemap editor shows.
         /// </summary>
         private void btn_sitemap_Click(object sender, EventArgs e)
         {
@@ -615,6 +615,7 @@ namespace PelsaLix
             pnl_addbutton.Hide();
             pnl_hidebutton.Hide();
             pnl_show.Hide();
+            pnl_editbutton.Hide();
             pnl_exportimport.Hide();
             // Without credentials, only the home panel is shown, and the sitemap tree stays
             // hidden.

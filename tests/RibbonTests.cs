@@ -98,6 +98,9 @@ namespace PelsaLix.Tests
                 session.Get<CheckBox>("chkBox_onform").Checked = true;
                 session.Select("cBx_formgroupname", "New");
                 session.Get<TextBox>("txtBox_formtitle").Text = "Mail Tools";
+                session.Get<CheckBox>("chkBox_onsubgrid").Checked = true;
+                session.Select("cBx_subgridgroupname", "New");
+                session.Get<TextBox>("txtBox_subgridtitle").Text = "Mail Tools";
                 session.Click("saveToolStripMenuItem1", "Yes", "Yes");
 
                 XmlDocument doc = Session.Load("UnZip");
@@ -109,6 +112,13 @@ namespace PelsaLix.Tests
                 Assert.Equal("Mail Tools", group.GetAttribute("Title"));
                 Assert.Equal("B_formsendmail", Element(group, "Controls[@Id='FormControl_mailtools']/Button").GetAttribute("Id"));
                 Assert.Equal(group.GetAttribute("Id"), Element(doc, "//MaxSize").GetAttribute("GroupId"));
+                // A new group in two places for one button gives each place its own Ids.
+                foreach (string ids in new[] { "//CustomAction/@Id", "//MaxSize/@Id" })
+                {
+                    string[] values = doc.SelectNodes(ids).Cast<XmlNode>().Select(n => n.Value).ToArray();
+                    Assert.Equal(values.Distinct(), values);
+                }
+                Assert.Equal("B_subgridsendmail", Element(doc, "//Controls[@Id='SubGridControl_mailtools']/Button").GetAttribute("Id"));
                 Assert.Equal("http://crm/mail", Element(doc, "//CommandDefinition[@Id='Cmd_Action_sendmail']/Actions/Url").GetAttribute("Address"));
                 Assert.False(session.Get<Panel>("pnl_addbutton").Visible);
                 Assert.True(session.Get<ToolStripMenuItem>("publishToCRMToolStripMenuItem1").Enabled);

@@ -100,6 +100,7 @@ namespace PelsaLix.Tests
                 XmlElement area = Element("//Area[@Id='Settings']");
                 Assert.Equal("Setup", area.GetAttribute("Title"));
                 Assert.Equal("/_imgs/setup.gif", area.GetAttribute("Icon"));
+                Assert.Equal("true", area.GetAttribute("ShowGroups"));
                 Assert.Empty(session.Messages);
             }
         }
@@ -139,6 +140,10 @@ namespace PelsaLix.Tests
                 session.Click("saveChangesToolStripMenuItem");
                 Assert.Equal("Customers", Element("//Group[@Id='Customers']").GetAttribute("Title"));
                 Assert.Equal(2, session.Messages.Count);
+
+                Tree(session).SelectedNode = null;
+                session.Click("saveChangesToolStripMenuItem");
+                Assert.Equal("Please select node", session.Messages.Last());
             }
         }
 
@@ -264,6 +269,15 @@ namespace PelsaLix.Tests
                 XmlDocument saved = new XmlDocument();
                 saved.Load(target);
                 Assert.Equal(Session.Load("SitemapUnZip").OuterXml, saved.OuterXml);
+
+                // A working copy that fails to load is reported and leaves the menus usable.
+                File.WriteAllText(Session.WorkFile("SitemapUnZip"), "<SiteMap>");
+                target = Path.Combine(Path.GetTempPath(), "SitemapZip", "broken.xml");
+                session.Click("saveToolStripMenuItem");
+                Assert.Equal(2, session.Messages.Count);
+                Assert.Contains("XmlException", session.Messages.Last());
+                Assert.True(session.Get<ToolStripMenuItem>("saveToolStripMenuItem").Enabled);
+                Assert.True(session.Get<ToolStripMenuItem>("publishToCRMToolStripMenuItem").Enabled);
             }
         }
 
