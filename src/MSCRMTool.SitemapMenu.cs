@@ -824,9 +824,8 @@ namespace PelsaLix
         {
             try
             {
-                int _check = (int)MessageBox.Show("Are you sure to Publish Customizations To CRM then click Yes. To Customize Navigation pane of CRM click No.", "Publish Customization", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
-                // The cast gives DialogResult values: 6 is Yes and 7 is No.
-                if (_check == 6)
+                DialogResult _check = MessageBox.Show("Are you sure to Publish Customizations To CRM then click Yes. To Customize Navigation pane of CRM click No.", "Publish Customization", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+                if (_check == DialogResult.Yes)
                 {
                     XmlDocument doc = new XmlDocument();
                     doc.XmlResolver = null;
@@ -844,7 +843,7 @@ namespace PelsaLix
                     pub.ParameterXml = @"<importexportxml><sitemaps><sitemap></sitemap></sitemaps></importexportxml>";
                     orgService.Execute(pub);
                 }
-                if (_check == 7)
+                if (_check == DialogResult.No)
                 {
                     EnableMenuControls(true);
                     importFromCRMToolStripMenuItem.Enabled = false;
@@ -855,8 +854,8 @@ namespace PelsaLix
                 // Any failure, whether in Update or Publish, offers to push the backup made at
                 // import back to the CRM. Exceptions raised while doing so are not caught in this
                 // method.
-                int _check1 = (int)MessageBox.Show("Error in Importing Customization. If you want to Import previous Customizations click Yes. If you want to import updated customization click No and try again.", "Import Customization", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
-                if (_check1 == 6)
+                DialogResult _check1 = MessageBox.Show("Error in Importing Customization. If you want to Import previous Customizations click Yes. If you want to import updated customization click No and try again.", "Import Customization", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+                if (_check1 == DialogResult.Yes)
                 {
                     XmlDocument doc = new XmlDocument();
                     doc.XmlResolver = null;
