@@ -709,7 +709,7 @@ namespace PelsaLix
 
                         string[] gridname = gridtab.Split('.');
                         int predindex = gridname.Length;
-                        cBx_gridtabname.Items.Add((object)gridname[predindex - 1]);
+                        cBx_gridtabname.Items.Add(gridname[predindex - 1]);
                     }
 
                     // These tests are independent, so an Id containing both "HomepageGrid" and
@@ -721,7 +721,7 @@ namespace PelsaLix
 
                         string[] formname = formtab.Split('.');
                         int prdindex = formname.Length;
-                        cBx_formtabname.Items.Add((object)formname[prdindex - 1]);
+                        cBx_formtabname.Items.Add(formname[prdindex - 1]);
                     }
 
                     // SubGrid
@@ -731,7 +731,7 @@ namespace PelsaLix
 
                         string[] subgridname = subgridtab.Split('.');
                         int subgridindex = subgridname.Length;
-                        cBx_subgridtabname.Items.Add((object)subgridname[subgridindex - 1]);
+                        cBx_subgridtabname.Items.Add(subgridname[subgridindex - 1]);
                     }
                 }
             }
@@ -846,7 +846,7 @@ namespace PelsaLix
 
                                 int lastindex = grdgrp.Length;
 
-                                cBx_gridgroupname.Items.Add((object)grdgrp[lastindex - 1]);
+                                cBx_gridgroupname.Items.Add(grdgrp[lastindex - 1]);
                             }
                         }
                     }
@@ -867,7 +867,7 @@ namespace PelsaLix
                             // Null entries in the returned array are skipped.
                             if (tabnodearray[i] != null)
                             {
-                                cBx_gridgroupname.Items.Add((object)tabnodearray[i]);
+                                cBx_gridgroupname.Items.Add(tabnodearray[i]);
                             }
                         }
                         // The selection is cleared so that no custom group is chosen
@@ -924,7 +924,7 @@ namespace PelsaLix
 
                                 int lastindex = frmgrp.Length;
 
-                                cBx_formsgroupname.Items.Add((object)frmgrp[lastindex - 1]);
+                                cBx_formsgroupname.Items.Add(frmgrp[lastindex - 1]);
                             }
                         }
                     }
@@ -941,7 +941,7 @@ namespace PelsaLix
                         {
                             if (tabnodearray[i] != null)
                             {
-                                cBx_formsgroupname.Items.Add((object)tabnodearray[i]);
+                                cBx_formsgroupname.Items.Add(tabnodearray[i]);
                             }
                         }
                         cBx_formsgroupname.SelectedItem = null;
@@ -994,7 +994,7 @@ namespace PelsaLix
 
                                 int lastindex = subgrdgrp.Length;
 
-                                cBx_subgridgroupsname.Items.Add((object)subgrdgrp[lastindex - 1]);
+                                cBx_subgridgroupsname.Items.Add(subgrdgrp[lastindex - 1]);
                             }
                         }
                     }
@@ -1011,7 +1011,7 @@ namespace PelsaLix
                         {
                             if (tabnodearray[i] != null)
                             {
-                                cBx_subgridgroupsname.Items.Add((object)tabnodearray[i]);
+                                cBx_subgridgroupsname.Items.Add(tabnodearray[i]);
                             }
                         }
                         cBx_subgridgroupsname.SelectedItem = null;
