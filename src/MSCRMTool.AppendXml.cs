@@ -27,8 +27,6 @@ namespace PelsaLix
             string entityName = ((DataRowView)(this.comboBox1.SelectedItem)).Row.ItemArray[0].ToString();
             string buttonName = this.txtBox_buttonname.Text;
             int sequence = 10;
-            string serverAddress = serverUrl;
-            string organizationName = orgName;
             string resourceName = this.txtBox_resourcename.Text;
             string functionName = this.txtBox_functionname.Text;
             string url = this.txtBox_url.Text;
@@ -172,7 +170,6 @@ namespace PelsaLix
                     XmlNodeList groups;
                     XmlNode firstControls;
                     XmlNodeList allControls;
-                    XmlNodeList controlsList;
                     XmlNode scalingAction;
                     XmlNode scalingUi;
                     if (this.chkBox_onform.Checked)
@@ -230,8 +227,7 @@ namespace PelsaLix
                                         if (firstControls != null)
                                         {
                                             allControls = document.GetElementsByTagName("Controls");
-                                            controlsList = allControls;
-                                            foreach (XmlNode control in controlsList)
+                                            foreach (XmlNode control in allControls)
                                             {
                                                 foreach (XmlAttribute controlAttribute in control.Attributes)
                                                 {
@@ -378,8 +374,7 @@ namespace PelsaLix
                                     if (firstControls != null)
                                     {
                                         allControls = document.GetElementsByTagName("Controls");
-                                        controlsList = allControls;
-                                        foreach (XmlNode control in controlsList)
+                                        foreach (XmlNode control in allControls)
                                         {
                                             foreach (XmlAttribute controlAttribute in control.Attributes)
                                             {
@@ -510,8 +505,7 @@ namespace PelsaLix
                                     if (firstControls != null)
                                     {
                                         allControls = document.GetElementsByTagName("Controls");
-                                        controlsList = allControls;
-                                        foreach (XmlNode control in controlsList)
+                                        foreach (XmlNode control in allControls)
                                         {
                                             foreach (XmlAttribute controlAttribute in control.Attributes)
                                             {

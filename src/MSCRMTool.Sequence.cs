@@ -27,7 +27,6 @@ namespace PelsaLix
         {
             int sequencevalue = 0;
             int[] sequencenumberarray = new int[20];
-            string seqstring = "";
             int j = 0;
             int arraycounter = 0;
             // The entity's logical name is the first column of the row selected in comboBox1. It
@@ -67,11 +66,10 @@ namespace PelsaLix
                                     {
                                         if (ele.Name == "Sequence" && ele.Value != null)
                                         {
-                                            seqstring = ele.Value;
                                             // Convert.ToInt32 throws FormatException on a
                                             // non-numeric Sequence, so a malformed ribbon XML
                                             // stops the calculation.
-                                            sequencenumberarray[arraycounter] = Convert.ToInt32(seqstring);
+                                            sequencenumberarray[arraycounter] = Convert.ToInt32(ele.Value);
                                         }
                                     }
                                     // The slot index moves on for every child, even one with no
@@ -150,8 +148,7 @@ namespace PelsaLix
                                                         {
                                                             if (ele1.Name == "Sequence" && ele1.Value != null)
                                                             {
-                                                                seqstring = ele1.Value;
-                                                                sequencenumberarray[arraycounter] = Convert.ToInt32(seqstring);
+                                                                sequencenumberarray[arraycounter] = Convert.ToInt32(ele1.Value);
                                                             }
                                                         }
                                                         arraycounter++;
@@ -210,7 +207,6 @@ namespace PelsaLix
         {
             int sequencevalue = 0;
             int[] sequencenumberarray = new int[20];
-            string seqstring = "";
             int j = 0;
             int arraycounter = 0;
             string enitytype = ((System.Data.DataRowView)comboBox1.SelectedItem).Row.ItemArray[0].ToString();
@@ -243,8 +239,7 @@ namespace PelsaLix
                                     {
                                         if (ele.Name == "Sequence" && ele.Value != null)
                                         {
-                                            seqstring = ele.Value;
-                                            sequencenumberarray[arraycounter] = Convert.ToInt32(seqstring);
+                                            sequencenumberarray[arraycounter] = Convert.ToInt32(ele.Value);
                                         }
                                     }
                                     arraycounter++;
@@ -312,8 +307,7 @@ namespace PelsaLix
                                                         {
                                                             if (ele1.Name == "Sequence" && ele1.Value != null)
                                                             {
-                                                                seqstring = ele1.Value;
-                                                                sequencenumberarray[arraycounter] = Convert.ToInt32(seqstring);
+                                                                sequencenumberarray[arraycounter] = Convert.ToInt32(ele1.Value);
                                                             }
                                                         }
                                                         arraycounter++;
@@ -370,7 +364,6 @@ namespace PelsaLix
         {
             int sequencevalue = 0;
             int[] sequencenumberarray = new int[20];
-            string seqstring = "";
             int j = 0;
             int arraycounter = 0;
             string enitytype = ((System.Data.DataRowView)comboBox1.SelectedItem).Row.ItemArray[0].ToString();
@@ -400,8 +393,7 @@ namespace PelsaLix
                                     {
                                         if (ele.Name == "Sequence" && ele.Value != null)
                                         {
-                                            seqstring = ele.Value;
-                                            sequencenumberarray[arraycounter]=  Convert.ToInt32(seqstring);
+                                            sequencenumberarray[arraycounter]=  Convert.ToInt32(ele.Value);
                                         }
                                     }
                                     arraycounter++;
@@ -473,8 +465,7 @@ namespace PelsaLix
                                                         {
                                                             if (ele1.Name == "Sequence" && ele1.Value != null)
                                                             {
-                                                                seqstring = ele1.Value;
-                                                                sequencenumberarray[arraycounter] = Convert.ToInt32(seqstring);
+                                                                sequencenumberarray[arraycounter] = Convert.ToInt32(ele1.Value);
                                                             }
                                                         }
                                                         arraycounter++;

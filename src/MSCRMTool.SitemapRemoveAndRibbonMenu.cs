@@ -376,12 +376,10 @@ namespace PelsaLix
             {
                 if (comboBox1.SelectedItem != null)
                 {
-                    int status = 0;
                     comboBox1.Enabled = false;
                     importFromCRMToolStripMenuItem1.Enabled = false;
                     pnl_exportimport.Show();
                     lbl_status.Visible = true;
-                    status = 10;
                     lbl_status.Text = "Importing From CRM...";
                     pnl_exportimport.Refresh();
 
@@ -474,13 +472,7 @@ namespace PelsaLix
                             hideButtonToolStripMenuItem.Enabled = true;
                             showToolStripMenuItem.Enabled = true;
                             editToolStripMenuItem1.Enabled = true;
-                            status = 100;
-
-                            if (status == 100)
-                            {
-                                pnl_exportimport.Hide();
-                            }
-
+                            pnl_exportimport.Hide();
                         }
                     
                     }
@@ -575,8 +567,6 @@ namespace PelsaLix
             pnl_editbutton.Hide();
             pnl_exportimport.Show();
             lbl_status.Visible = true;
-            int status = 0;
-            status = 10;
             lbl_status.Text = "Publishing To CRM...";
             pnl_exportimport.Refresh();
             try
@@ -593,7 +583,6 @@ namespace PelsaLix
                     ImportSolutionRequest impSolutionRequest = new ImportSolutionRequest();
                     impSolutionRequest.CustomizationFile = bytes;
                     orgService.Execute(impSolutionRequest);
-                    status = 100;
                     // Importing alone does not make the ribbon changes visible;
                     // PublishAllXmlRequest publishes every pending customization, not just this
                     // entity.
@@ -602,10 +591,7 @@ namespace PelsaLix
                     // The restore snapshot is taken only after a successful import and publish, so
                     // it always reflects what CRM last accepted.
                     bool f = CRMHelper.CreateZip(RestoreFolderpath +"\\","Restore",path);
-                    if (status == 100)
-                    {
-                        pnl_exportimport.Hide();
-                    }
+                    pnl_exportimport.Hide();
                     DialogResult dlgres = MessageBox.Show("To continue customizing this entity click Yes.To select another entity for customization click No.", "Import Customization", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                     if (dlgres == DialogResult.Yes)
                     {
@@ -654,7 +640,6 @@ namespace PelsaLix
                 if (dlgres == DialogResult.Yes)
                 {
                     pnl_exportimport.Show();
-                    status = 10;
                     pnl_exportimport.Refresh();
                     lbl_status.Text = "Loading...";
                     string path = ZipFolderPath + "\\";
@@ -668,11 +653,7 @@ namespace PelsaLix
                     orgService.Execute(impSolutionRequest);
                     PublishAllXmlRequest publishRequest = new PublishAllXmlRequest();
                     orgService.Execute(publishRequest);
-                    status = 100;
-                    if (status == 100)
-                    {
-                        pnl_exportimport.Hide();
-                    }
+                    pnl_exportimport.Hide();
 
                 }
                 if (dlgres == DialogResult.No)

@@ -324,8 +324,7 @@ namespace PelsaLix
             {
                 if (UserName != null && Password != null)
                 {
-                    string TemPath = "";
-                    TemPath = System.IO.Path.GetTempPath();
+                    string TemPath = System.IO.Path.GetTempPath();
                     // Mode is compared as an exact, case-sensitive string. If no branch matches,
                     // crmsvc stays null and the status label keeps its designer state, but the
                     // folders and the entity list are still prepared.
