@@ -21,14 +21,14 @@ namespace PelsaLix
             // Returns true if any enabled placement already has its button. Each match also
             // appends a placement code to _ButtonPresentOn: "2" for form, "1" for grid, "3" for
             // subgrid. The string is cleared first, so it holds only this check's codes.
-            bool isButtonPrensent = false;
+            bool isButtonPresent = false;
             _ButtonPresentOn = "";
-            XmlNodeList node = xmlDoc.GetElementsByTagName("Button");
+            XmlNodeList nodes = xmlDoc.GetElementsByTagName("Button");
             // Every Button element in the whole document is scanned, whatever entity or location
             // it sits under. A match depends only on the Id attribute.
-            foreach (XmlNode nodes in node)
+            foreach (XmlNode node in nodes)
             {
-                XmlAttributeCollection attr = nodes.Attributes;
+                XmlAttributeCollection attr = node.Attributes;
                 foreach (XmlAttribute attribute in attr)
                 {
                     // A placement is only tested when its checkbox is ticked. An existing "B_form"
@@ -39,7 +39,7 @@ namespace PelsaLix
                         // "X" these are "B_formX", "B_gridX" and "B_subgridX".
                         if (attribute.Name == "Id" && attribute.Value == "B_form" + buttonId)
                         {
-                            isButtonPrensent = true;
+                            isButtonPresent = true;
                             _ButtonPresentOn += "2";
                         }
                     }
@@ -47,7 +47,7 @@ namespace PelsaLix
                     {
                         if (attribute.Name == "Id" && attribute.Value == "B_grid" + buttonId)
                         {
-                            isButtonPrensent = true;
+                            isButtonPresent = true;
                             _ButtonPresentOn += "1";
                         }
                     }
@@ -55,33 +55,33 @@ namespace PelsaLix
                     {
                         if (attribute.Name == "Id" && attribute.Value == "B_subgrid" + buttonId)
                         {
-                            isButtonPrensent = true;
+                            isButtonPresent = true;
                             _ButtonPresentOn += "3";
                         }
                     }
                 }
             }
-            return isButtonPrensent;
+            return isButtonPresent;
         }
         //For Appending Command For Action(Url,Script)
         public bool CheckCommand(XmlDocument xmlDoc, string buttonId)
         {
             // The answer depends only on whether some CommandDefinition Id equals "Cmd_Action_" +
             // buttonId. For buttonId "X" that is "Cmd_Action_X". All placements share one command.
-            bool isButtonPrensent = false;
-            XmlNodeList node = xmlDoc.GetElementsByTagName("CommandDefinition");
-            foreach (XmlNode nodes in node)
+            bool isCommandPresent = false;
+            XmlNodeList nodes = xmlDoc.GetElementsByTagName("CommandDefinition");
+            foreach (XmlNode node in nodes)
             {
-                XmlAttributeCollection attr = nodes.Attributes;
+                XmlAttributeCollection attr = node.Attributes;
                 foreach (XmlAttribute attribute in attr)
                 {
                     if (attribute.Name == "Id" && attribute.Value == "Cmd_Action_" + buttonId)
                     {
-                        isButtonPrensent = true;
+                        isCommandPresent = true;
                     }
                 }
             }
-            return isButtonPrensent;
+            return isCommandPresent;
         }
         private void cBx_action_SelectedIndexChanged(object sender, EventArgs e)
         {
@@ -164,7 +164,7 @@ namespace PelsaLix
             // This assumes an entity row is selected in comboBox1. The first column of that row is
             // used as the entity name when looking up groups.
             string EntityName = ((DataRowView)(comboBox1.SelectedItem)).Row.ItemArray[0].ToString();
-            string sitemap = UnZipFolderPath + "\\";
+            string folder = UnZipFolderPath + "\\";
 
             XmlDocument xmlDoc = new XmlDocument();
             // With no resolver, the exported file cannot cause external DTDs or entities to be
@@ -172,7 +172,7 @@ namespace PelsaLix
             xmlDoc.XmlResolver = null;
             // customizations.xml is read again from the unzipped folder on every toggle. The group
             // lists therefore always reflect the file on disk.
-            xmlDoc.Load(sitemap + "customizations.xml");
+            xmlDoc.Load(folder + "customizations.xml");
 
             if (chkBox_onform.Checked == true)
             {
@@ -229,11 +229,11 @@ namespace PelsaLix
                 cBx_subgridgroupname.Enabled = false;
             }
             string EntityName = ((DataRowView)(comboBox1.SelectedItem)).Row.ItemArray[0].ToString();
-            string sitemap = UnZipFolderPath + "\\";
+            string folder = UnZipFolderPath + "\\";
 
             XmlDocument xmlDoc = new XmlDocument();
             xmlDoc.XmlResolver = null;
-            xmlDoc.Load(sitemap + "customizations.xml");
+            xmlDoc.Load(folder + "customizations.xml");
 
             if (chkBox_ongrid.Checked == true)
             {
@@ -313,11 +313,11 @@ namespace PelsaLix
                 cbx_groupname.Enabled = false;
             }
             string EntityName = ((DataRowView)(comboBox1.SelectedItem)).Row.ItemArray[0].ToString();
-            string sitemap = UnZipFolderPath + "\\";
+            string folder = UnZipFolderPath + "\\";
 
             XmlDocument xmlDoc = new XmlDocument();
             xmlDoc.XmlResolver = null;
-            xmlDoc.Load(sitemap + "customizations.xml");
+            xmlDoc.Load(folder + "customizations.xml");
 
             if (chkBox_onsubgrid.Checked == true)
             {

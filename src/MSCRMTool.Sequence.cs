@@ -32,7 +32,7 @@ namespace PelsaLix
             // The entity's logical name is the first column of the row selected in comboBox1. It
             // is used to build the exact Location strings matched below, so comboBox1 must have a
             // DataRowView selected before this is called.
-            string enitytype = ((System.Data.DataRowView)comboBox1.SelectedItem).Row.ItemArray[0].ToString();
+            string entitytype = ((System.Data.DataRowView)comboBox1.SelectedItem).Row.ItemArray[0].ToString();
 
 
             // These names are the built-in groups of the SubGrid main tab. Buttons placed in them
@@ -48,21 +48,21 @@ namespace PelsaLix
                         // Only a full, case-sensitive match of the Location value counts. A
                         // CustomAction for another entity or another ribbon never adds to the
                         // array.
-                        if (att.Name == "Location" && att.Value == "Mscrm.SubGrid." + enitytype + ".MainTab." + group + ".Controls._children")
+                        if (att.Name == "Location" && att.Value == "Mscrm.SubGrid." + entitytype + ".MainTab." + group + ".Controls._children")
                         {
                             XmlNodeList elements = node.ChildNodes;
 
                             foreach (XmlNode element in elements)
                             {
-                                XmlNodeList elemetsofelements = element.ChildNodes;
+                                XmlNodeList elementsofelements = element.ChildNodes;
                                 // j is overwritten for every element visited, so after the loops
                                 // it holds the child count of the last element seen, not a running
                                 // total.
-                                j = elemetsofelements.Count;
-                                foreach (XmlNode elementWhilhAttributeSequence in elemetsofelements)
+                                j = elementsofelements.Count;
+                                foreach (XmlNode elementWithAttributeSequence in elementsofelements)
                                 {
-                                    XmlAttributeCollection attributesOfelemetsofelements = elementWhilhAttributeSequence.Attributes;
-                                    foreach (XmlAttribute ele in attributesOfelemetsofelements)
+                                    XmlAttributeCollection attributesOfelementsofelements = elementWithAttributeSequence.Attributes;
+                                    foreach (XmlAttribute ele in attributesOfelementsofelements)
                                     {
                                         if (ele.Name == "Sequence" && ele.Value != null)
                                         {
@@ -119,15 +119,15 @@ namespace PelsaLix
                             // A custom group is itself a CustomAction at
                             // "MainTab.Groups._children". buttonCount counts every such action for
                             // the entity, not only the one whose Id matches the group.
-                            if (att.Name == "Location" && att.Value == "Mscrm.SubGrid." + enitytype + ".MainTab.Groups._children")
+                            if (att.Name == "Location" && att.Value == "Mscrm.SubGrid." + entitytype + ".MainTab.Groups._children")
                             {
                                 XmlNodeList elements = node.ChildNodes;
                                 buttonCount++;
                                 foreach (XmlNode element in elements)
                                 {
-                                    XmlNodeList elemetsofelements = element.ChildNodes;
+                                    XmlNodeList elementsofelements = element.ChildNodes;
 
-                                    foreach (XmlNode elementwh in elemetsofelements)
+                                    foreach (XmlNode elementwh in elementsofelements)
                                     {
                                         XmlAttributeCollection attributes = elementwh.Attributes;
                                         foreach (XmlAttribute ele in attributes)
@@ -139,12 +139,12 @@ namespace PelsaLix
                                                 XmlNodeList el = elementwh.ChildNodes;
                                                 foreach (XmlNode elemet in el)
                                                 {
-                                                    XmlNodeList elemetsofelements2 = elemet.ChildNodes;
-                                                    j = elemetsofelements2.Count;
-                                                    foreach (XmlNode elementWhilhAttributeSequence in elemetsofelements2)
+                                                    XmlNodeList elementsofelements2 = elemet.ChildNodes;
+                                                    j = elementsofelements2.Count;
+                                                    foreach (XmlNode elementWithAttributeSequence in elementsofelements2)
                                                     {
-                                                        XmlAttributeCollection attributesOfelemetsofelements2 = elementWhilhAttributeSequence.Attributes;
-                                                        foreach (XmlAttribute ele1 in attributesOfelemetsofelements2)
+                                                        XmlAttributeCollection attributesOfelementsofelements2 = elementWithAttributeSequence.Attributes;
+                                                        foreach (XmlAttribute ele1 in attributesOfelementsofelements2)
                                                         {
                                                             if (ele1.Name == "Sequence" && ele1.Value != null)
                                                             {
@@ -209,7 +209,7 @@ namespace PelsaLix
             int[] sequencenumberarray = new int[20];
             int j = 0;
             int arraycounter = 0;
-            string enitytype = ((System.Data.DataRowView)comboBox1.SelectedItem).Row.ItemArray[0].ToString();
+            string entitytype = ((System.Data.DataRowView)comboBox1.SelectedItem).Row.ItemArray[0].ToString();
 
 
             // A group outside this list is treated as custom only if its name contains
@@ -224,18 +224,18 @@ namespace PelsaLix
                     {
                         // The Location prefix "Mscrm.HomepageGrid." is what ties the match to the
                         // list view ribbon of the selected entity.
-                        if (att.Name == "Location" && att.Value == "Mscrm.HomepageGrid." + enitytype + ".MainTab." + group + ".Controls._children")
+                        if (att.Name == "Location" && att.Value == "Mscrm.HomepageGrid." + entitytype + ".MainTab." + group + ".Controls._children")
                         {
                             XmlNodeList elements = node.ChildNodes;
 
                             foreach (XmlNode element in elements)
                             {
-                                XmlNodeList elemetsofelements = element.ChildNodes;
-                                j = elemetsofelements.Count;
-                                foreach (XmlNode elementWhilhAttributeSequence in elemetsofelements)
+                                XmlNodeList elementsofelements = element.ChildNodes;
+                                j = elementsofelements.Count;
+                                foreach (XmlNode elementWithAttributeSequence in elementsofelements)
                                 {
-                                    XmlAttributeCollection attributesOfelemetsofelements = elementWhilhAttributeSequence.Attributes;
-                                    foreach (XmlAttribute ele in attributesOfelemetsofelements)
+                                    XmlAttributeCollection attributesOfelementsofelements = elementWithAttributeSequence.Attributes;
+                                    foreach (XmlAttribute ele in attributesOfelementsofelements)
                                     {
                                         if (ele.Name == "Sequence" && ele.Value != null)
                                         {
@@ -280,15 +280,15 @@ namespace PelsaLix
                         XmlAttributeCollection nodeAttributes = node.Attributes;
                         foreach (XmlAttribute att in nodeAttributes)
                         {
-                            if (att.Name == "Location" && att.Value == "Mscrm.HomepageGrid." + enitytype + ".MainTab.Groups._children")
+                            if (att.Name == "Location" && att.Value == "Mscrm.HomepageGrid." + entitytype + ".MainTab.Groups._children")
                             {
                                 XmlNodeList elements = node.ChildNodes;
                                 buttonCount++;
                                 foreach (XmlNode element in elements)
                                 {
-                                    XmlNodeList elemetsofelements = element.ChildNodes;
+                                    XmlNodeList elementsofelements = element.ChildNodes;
 
-                                    foreach (XmlNode elementwh in elemetsofelements)
+                                    foreach (XmlNode elementwh in elementsofelements)
                                     {
                                         XmlAttributeCollection attributes = elementwh.Attributes;
                                         foreach (XmlAttribute ele in attributes)
@@ -298,12 +298,12 @@ namespace PelsaLix
                                                 XmlNodeList el = elementwh.ChildNodes;
                                                 foreach (XmlNode elemet in el)
                                                 {
-                                                    XmlNodeList elemetsofelements2 = elemet.ChildNodes;
-                                                    j = elemetsofelements2.Count;
-                                                    foreach (XmlNode elementWhilhAttributeSequence in elemetsofelements2)
+                                                    XmlNodeList elementsofelements2 = elemet.ChildNodes;
+                                                    j = elementsofelements2.Count;
+                                                    foreach (XmlNode elementWithAttributeSequence in elementsofelements2)
                                                     {
-                                                        XmlAttributeCollection attributesOfelemetsofelements2 = elementWhilhAttributeSequence.Attributes;
-                                                        foreach (XmlAttribute ele1 in attributesOfelemetsofelements2)
+                                                        XmlAttributeCollection attributesOfelementsofelements2 = elementWithAttributeSequence.Attributes;
+                                                        foreach (XmlAttribute ele1 in attributesOfelementsofelements2)
                                                         {
                                                             if (ele1.Name == "Sequence" && ele1.Value != null)
                                                             {
@@ -366,7 +366,7 @@ namespace PelsaLix
             int[] sequencenumberarray = new int[20];
             int j = 0;
             int arraycounter = 0;
-            string enitytype = ((System.Data.DataRowView)comboBox1.SelectedItem).Row.ItemArray[0].ToString();
+            string entitytype = ((System.Data.DataRowView)comboBox1.SelectedItem).Row.ItemArray[0].ToString();
 
             if (group == "Save" || group == "Collaborate" || group == "ExportData" || group == "Workflow")
             {
@@ -378,18 +378,18 @@ namespace PelsaLix
                     {
                         // The Location prefix "Mscrm.Form." limits the match to form ribbon
                         // actions of the selected entity.
-                        if (att.Name == "Location" && att.Value == "Mscrm.Form." + enitytype + ".MainTab." + group + ".Controls._children")
+                        if (att.Name == "Location" && att.Value == "Mscrm.Form." + entitytype + ".MainTab." + group + ".Controls._children")
                         {
                             XmlNodeList elements = node.ChildNodes;
 
                             foreach (XmlNode element in elements)
                             {
-                                XmlNodeList elemetsofelements = element.ChildNodes;
-                                j = elemetsofelements.Count;
-                                foreach (XmlNode elementWhilhAttributeSequence in elemetsofelements)
+                                XmlNodeList elementsofelements = element.ChildNodes;
+                                j = elementsofelements.Count;
+                                foreach (XmlNode elementWithAttributeSequence in elementsofelements)
                                 {
-                                    XmlAttributeCollection attributesOfelemetsofelements = elementWhilhAttributeSequence.Attributes;
-                                    foreach (XmlAttribute ele in attributesOfelemetsofelements)
+                                    XmlAttributeCollection attributesOfelementsofelements = elementWithAttributeSequence.Attributes;
+                                    foreach (XmlAttribute ele in attributesOfelementsofelements)
                                     {
                                         if (ele.Name == "Sequence" && ele.Value != null)
                                         {
@@ -438,15 +438,15 @@ namespace PelsaLix
                         {
                             // buttonCount counts each custom group action on the form's Groups
                             // location, whatever its Id.
-                            if (att.Name == "Location" && att.Value == "Mscrm.Form." + enitytype + ".MainTab.Groups._children")
+                            if (att.Name == "Location" && att.Value == "Mscrm.Form." + entitytype + ".MainTab.Groups._children")
                             {
                                 XmlNodeList elements = node.ChildNodes;
                                 buttonCount++;
                                 foreach (XmlNode element in elements)
                                 {
-                                    XmlNodeList elemetsofelements = element.ChildNodes;
+                                    XmlNodeList elementsofelements = element.ChildNodes;
 
-                                    foreach (XmlNode elementwh in elemetsofelements)
+                                    foreach (XmlNode elementwh in elementsofelements)
                                     {
                                         XmlAttributeCollection attributes = elementwh.Attributes;
                                         foreach (XmlAttribute ele in attributes)
@@ -456,12 +456,12 @@ namespace PelsaLix
                                                 XmlNodeList el = elementwh.ChildNodes;
                                                 foreach (XmlNode elemet in el)
                                                 {
-                                                    XmlNodeList elemetsofelements2 = elemet.ChildNodes;
-                                                    j = elemetsofelements2.Count;
-                                                    foreach (XmlNode elementWhilhAttributeSequence in elemetsofelements2)
+                                                    XmlNodeList elementsofelements2 = elemet.ChildNodes;
+                                                    j = elementsofelements2.Count;
+                                                    foreach (XmlNode elementWithAttributeSequence in elementsofelements2)
                                                     {
-                                                        XmlAttributeCollection attributesOfelemetsofelements2 = elementWhilhAttributeSequence.Attributes;
-                                                        foreach (XmlAttribute ele1 in attributesOfelemetsofelements2)
+                                                        XmlAttributeCollection attributesOfelementsofelements2 = elementWithAttributeSequence.Attributes;
+                                                        foreach (XmlAttribute ele1 in attributesOfelementsofelements2)
                                                         {
                                                             if (ele1.Name == "Sequence" && ele1.Value != null)
                                                             {

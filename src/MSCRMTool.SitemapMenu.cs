@@ -530,10 +530,10 @@ namespace PelsaLix
                         // space. This depends on the exact text SiteMapLoad gives Area nodes.
                         int occurance = _selected.IndexOf("\\");
                         string _selectednamebyid = _selected.Substring(occurance + 1);
-                        int _fisrtbyid = _selectednamebyid.IndexOf("(");
-                        _selectednamebyid = _selectednamebyid.Substring(_fisrtbyid + 2);
-                        _fisrtbyid = _selectednamebyid.IndexOf(" ");
-                        _selectednamebyid = _selectednamebyid.Substring(0,_fisrtbyid);
+                        int _firstbyid = _selectednamebyid.IndexOf("(");
+                        _selectednamebyid = _selectednamebyid.Substring(_firstbyid + 2);
+                        _firstbyid = _selectednamebyid.IndexOf(" ");
+                        _selectednamebyid = _selectednamebyid.Substring(0,_firstbyid);
                         string _name = "";
                         // The Group Id comes from the parent Group's Name after the first space.
                         TreeNode _nodesitemap = trview_sitemap.SelectedNode.Parent;
@@ -641,10 +641,10 @@ namespace PelsaLix
                         // itself is the Area's Group, so its own Name gives the Group Id.
                         int occurance = _selected.IndexOf("\\");
                         string _selectednamebyid = _selected.Substring(occurance + 1);
-                        int _fisrtbyid = _selectednamebyid.IndexOf("(");
-                        _selectednamebyid = _selectednamebyid.Substring(_fisrtbyid + 2);
-                        _fisrtbyid = _selectednamebyid.IndexOf(" ");
-                        _selectednamebyid = _selectednamebyid.Substring(0, _fisrtbyid);
+                        int _firstbyid = _selectednamebyid.IndexOf("(");
+                        _selectednamebyid = _selectednamebyid.Substring(_firstbyid + 2);
+                        _firstbyid = _selectednamebyid.IndexOf(" ");
+                        _selectednamebyid = _selectednamebyid.Substring(0, _firstbyid);
                         string _name = "";
                         TreeNode _nodesitemap = trview_sitemap.SelectedNode;
                         _name = _nodesitemap.Name;

@@ -64,7 +64,7 @@ namespace PelsaLix
                     // after the first space is compared.
                     string parentlabel = parentNode.Name;
                     index = parentlabel.IndexOf(" ");
-                    string ParentNodeConatin = parentlabel.Substring(0, index);
+                    string ParentNodeContain = parentlabel.Substring(0, index);
                     parentlabel = parentlabel.Substring(index + 1);
 
                     foreach (XmlNode n in nl)
@@ -417,20 +417,20 @@ namespace PelsaLix
                         solution.PublisherId = new EntityReference(publisher.LogicalName, PublisherId);
                         solution.Description = "This solution was created by the WorkWithSolutions sample code in the Microsoft Dynamics CRM SDK samples.";
                         solution.Version = "1.0";
-                        _solutionsSampleSolutionId = orgService.Create(solution);
+                        _solutionId = orgService.Create(solution);
                     }
 
-                    RetrieveEntityRequest accountRequest = new RetrieveEntityRequest
+                    RetrieveEntityRequest entityRequest = new RetrieveEntityRequest
                     {
                         LogicalName = ((DataRowView)comboBox1.SelectedItem).Row.ItemArray[0].ToString()
                     };
 
-                    RetrieveEntityResponse accountResponse = (RetrieveEntityResponse)orgService.Execute(accountRequest);
+                    RetrieveEntityResponse entityResponse = (RetrieveEntityResponse)orgService.Execute(entityRequest);
 
                     AddSolutionComponentRequest componentReq1 = new AddSolutionComponentRequest();
                     // Component type 1 adds the entity, using its MetadataId, to the solution.
                     componentReq1.ComponentType = 1; //1 = Entity
-                    componentReq1.ComponentId = accountResponse.EntityMetadata.MetadataId.Value;
+                    componentReq1.ComponentId = entityResponse.EntityMetadata.MetadataId.Value;
                     componentReq1.SolutionUniqueName = solution.UniqueName;
                     orgService.Execute(componentReq1);
 

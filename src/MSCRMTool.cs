@@ -80,7 +80,7 @@ namespace PelsaLix
 
 
 
-        private Guid _solutionsSampleSolutionId;
+        private Guid _solutionId;
 
         private OrganizationService orgService = null;
 
